@@ -1,0 +1,134 @@
+namespace Boo.Ide {
+    using System;
+
+    [Serializable()]
+    public static partial class CompletionProposer {
+        [Serializable()]
+        internal sealed partial class b : Boo.Lang.GenericGenerator<Boo.Lang.Compiler.TypeSystem.IEntity> {
+            [Serializable()]
+            internal partial class Enumerator : System.Collections.Generic.IEnumerator<Boo.Lang.Compiler.TypeSystem.IEntity>, System.ICloneable, System.IDisposable {
+                
+                /// <summary>
+                /// Captures the owning generator and starts a fresh pass, so Current has no value
+                /// until the first MoveNext.
+                /// </summary>
+                public Enumerator(CompletionProposer.a m) {
+                    this.ai = m;
+                    Reset();
+                }
+                
+                public virtual void Reset() {
+                    // Each Reset starts a new enumeration of the source members, so a reset
+                    // enumerator replays every member from the start.
+                    this.aj = this.ai.ag.GetEnumerator();
+                }
+                
+                object System.Collections.IEnumerator.Current {
+                    get {
+                        return this.ak;
+                    }
+                }
+                
+                public virtual Boo.Lang.Compiler.TypeSystem.IEntity Current {
+                    get {
+                        return this.ak;
+                    }
+                }
+                
+                /// <summary>
+                /// Yields each member unchanged and in source order; returns false once the source
+                /// is exhausted, leaving Current at the last value.
+                /// </summary>
+                public virtual bool MoveNext() {
+                    int d;
+                    if (this.aj.MoveNext()) {
+                        Boo.Lang.Compiler.TypeSystem.IEntity x;
+                        Boo.Lang.Compiler.TypeSystem.IEntity z;
+                        x = this.aj.Current;
+                        this.ak = z = x;
+                        d = 1;
+                    }
+                    else {
+                        d = 0;
+                    }
+                    return (0 != ((int)(d))? true : false);
+                }
+                
+                public virtual object Clone() {
+                    CompletionProposer.b.Enumerator e = this;
+                    // The shallow copy shares the underlying enumerator, so advancing the clone
+                    // also advances this instance.
+                    return e.MemberwiseClone();
+                }
+                
+                public virtual void Dispose() {
+                    // Disposes the current source enumerator; after Reset only the replacement is
+                    // disposed here.
+                    this.aj.Dispose();
+                }
+            }
+        }
+    }
+    
+    [Serializable()]
+    public partial class ProjectIndex {
+        [Serializable()]
+        internal sealed partial class ad : Boo.Lang.GenericGenerator<string> {
+            [Serializable()]
+            internal partial class Enumerator : System.Collections.Generic.IEnumerator<string>, System.ICloneable, System.IDisposable {
+                
+                public Enumerator(ProjectIndex.p m) {
+                    this.dd = m;
+                    Reset();
+                }
+                
+                public virtual void Reset() {
+                    // The cast selects the generic enumerator over Imports, so Current is typed as
+                    // Import.
+                    this.de = ((System.Collections.Generic.IEnumerable<Boo.Lang.Compiler.Ast.Import>)(this.dd.cl.Imports)).GetEnumerator();
+                }
+                
+                object System.Collections.IEnumerator.Current {
+                    get {
+                        return this.df;
+                    }
+                }
+                
+                public virtual string Current {
+                    get {
+                        return this.df;
+                    }
+                }
+                
+                /// <summary>
+                /// Yields each import's namespace in declaration order; duplicate imports yield the
+                /// same namespace more than once.
+                /// </summary>
+                public virtual bool MoveNext() {
+                    int d;
+                    if (this.de.MoveNext()) {
+                        Boo.Lang.Compiler.Ast.Import x;
+                        string z;
+                        x = this.de.Current;
+                        this.df = z = x.Namespace;
+                        d = 1;
+                    }
+                    else {
+                        d = 0;
+                    }
+                    return (0 != ((int)(d))? true : false);
+                }
+                
+                public virtual object Clone() {
+                    ProjectIndex.ad.Enumerator e = this;
+                    // Shares the import enumerator with the original, so both advance together.
+                    return e.MemberwiseClone();
+                }
+                
+                public virtual void Dispose() {
+                    this.de.Dispose();
+                }
+            }
+        }
+    }
+}
