@@ -1,0 +1,40 @@
+using System.Diagnostics;
+using Boo.NAnt;
+using Xunit;
+
+public class BooTaskTests
+{
+    static string RunNAnt(string buildFile, int exitCode)
+    {
+        string root = System.AppDomain.CurrentDomain.BaseDirectory + "/../../../../";
+        var start = new ProcessStartInfo("mono", root + "001_BooNAnt/src/bin/Debug/net48/nant/NAnt.exe -buildfile:" + root + buildFile)
+        { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+        using (Process nant = Process.Start(start))
+        {
+            string output = nant.StandardOutput.ReadToEnd() + nant.StandardError.ReadToEnd();
+            nant.WaitForExit();
+            Assert.True(nant.ExitCode == exitCode, output);
+            return output;
+        }
+    }
+
+    [Fact]
+    public void ExampleRunsPrintsInOrder()
+    {
+        Assert.Matches("first script\\s+Hello from the second", RunNAnt("001_BooNAnt/example.build", 0));
+    }
+
+    [Fact]
+    public void UnknownNamespaceAndStatementFailTheBuild()
+    {
+        string output = RunNAnt("tests/failing.build", 1);
+        Assert.Matches("BUILD FAILED[^!]*source1\\(2\\): namespace not found: No.Such\\s+source1\\(4\\): unknown statement: frobnicate", output);
+        Assert.DoesNotContain("not printed", output);
+    }
+
+    [Fact]
+    public void RuntimeAssembliesSkipsBlankNames()
+    {
+        Assert.Equal(new[] { "a.dll", " b.dll " }, BooTaskModule.runtimeAssemblies(new[] { "a.dll", "", "  ", " b.dll " }));
+    }
+}
