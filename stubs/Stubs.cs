@@ -1,9 +1,8 @@
-// Stand-in for the language's runtime and compiler, with only the members this project calls.
-// It understands one statement a line, blank lines skipped: "import Some.Namespace", and
-// "print 'text'" (or double quotes), which writes the text on standard output.
+// Stand-in for the language's runtime and compiler: only the members this project calls.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 
 namespace Boo.Lang
@@ -22,7 +21,7 @@ namespace Boo.Lang.Compiler
     public class CompilerParameters
     {
         public List<IO.StringInput> Input = new List<IO.StringInput>();
-        public List<System.Reflection.Assembly> References = new List<System.Reflection.Assembly>();
+        public List<Assembly> References = new List<Assembly>();
         public CompilerPipeline Pipeline;
     }
 
@@ -33,9 +32,7 @@ namespace Boo.Lang.Compiler
         public List<string> Errors = new List<string>();
     }
 
-    public interface ICompilerStep { void Run(CompilerContext context); }
-
-    public class CompilerPipeline : List<ICompilerStep> { }
+    public class CompilerPipeline : List<Action<CompilerContext>> { }
 
     public class BooCompiler
     {
@@ -44,7 +41,7 @@ namespace Boo.Lang.Compiler
         public CompilerContext Run()
         {
             var context = new CompilerContext { Parameters = Parameters };
-            Parameters.Pipeline.ForEach(step => step.Run(context));
+            Parameters.Pipeline.ForEach(step => step(context));
             return context;
         }
     }
@@ -61,7 +58,6 @@ namespace Boo.Lang.Compiler.IO
 
 namespace Boo.Lang.Compiler.Ast
 {
-    /// <summary>A statement: its line, its code, and the text it prints (null when it is no print).</summary>
     public class Node { public int Line; public string Code, Printed; }
 
     public class Import : Node { public string Namespace; }
@@ -78,20 +74,20 @@ namespace Boo.Lang.Compiler.Pipelines
 {
     public class Parse : CompilerPipeline
     {
-        public Parse() { Add(new Steps.Parse()); }
+        public Parse() { Add(Steps.Step.Parse); }
     }
 
     public class Run : Parse
     {
-        public Run() { Add(new Steps.Execute()); }
+        public Run() { Add(Steps.Step.Execute); }
     }
 }
 
 namespace Boo.Lang.Compiler.Steps
 {
-    public class Parse : ICompilerStep
+    public static class Step
     {
-        public void Run(CompilerContext context)
+        public static void Parse(CompilerContext context)
         {
             foreach (IO.StringInput input in context.Parameters.Input)
             {
@@ -109,13 +105,8 @@ namespace Boo.Lang.Compiler.Steps
                 context.Modules.Add(module);
             }
         }
-    }
 
-    /// <summary>Reports imports whose namespace no reference holds, and statements that are no print;
-    /// runs the prints in order when there is no error.</summary>
-    public class Execute : ICompilerStep
-    {
-        public void Run(CompilerContext context)
+        public static void Execute(CompilerContext context)
         {
             foreach (Ast.Module module in context.Modules)
             {
@@ -130,10 +121,10 @@ namespace Boo.Lang.Compiler.Steps
                     Console.WriteLine(statement.Printed);
         }
 
-        static IEnumerable<Type> Types(System.Reflection.Assembly assembly)
+        static IEnumerable<Type> Types(Assembly assembly)
         {
             try { return assembly.GetTypes(); }
-            catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(type => type != null); }
+            catch (ReflectionTypeLoadException e) { return e.Types.Where(type => type != null); }
         }
     }
 }
@@ -142,11 +133,10 @@ namespace Boo.Lang.Compiler.TypeSystem
 {
     public interface IEntity { string Name { get; } }
 
-    /// <summary>A .NET type or member, named after it; a type's members are entities too.</summary>
     public class ExternalEntity : IEntity
     {
-        public System.Reflection.MemberInfo Member;
-        public ExternalEntity(System.Reflection.MemberInfo member) { Member = member; }
+        public MemberInfo Member;
+        public ExternalEntity(MemberInfo member) { Member = member; }
         public string Name { get { return Member.Name; } }
         public IEnumerable<IEntity> GetMembers() { return ((Type)Member).GetMembers().Select(member => new ExternalEntity(member)); }
     }

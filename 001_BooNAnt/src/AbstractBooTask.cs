@@ -1,6 +1,5 @@
 /*
- * Base of the "boo" task: compiles and runs the sources that ResolveSources gives, referencing the
- * assemblies loaded in the running NAnt; compiler errors fail the build.
+ * Compiles and runs the sources that ResolveSources gives, referencing the assemblies loaded in NAnt.
  */
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
-// Prints the imports of the code file named by the first argument, then the members proposed for
-// the .NET type named by the second.
+// Prints the imports of the code file args[0], then the members proposed for the .NET type args[1].
 using System;
 using System.IO;
 using Boo.Ide;
