@@ -7,7 +7,7 @@ public class BooTaskTests
     static string RunNAnt(string buildFile, int exitCode)
     {
         string root = System.AppDomain.CurrentDomain.BaseDirectory + "/../../../../";
-        var nant = Process.Start(new ProcessStartInfo("mono", root + "001_BooNAnt/src/bin/Debug/net48/nant/NAnt.exe -buildfile:" + root + buildFile) { UseShellExecute = false, RedirectStandardOutput = true });
+        var nant = Process.Start(new ProcessStartInfo("mono", root + "BooNAnt/src/bin/Debug/net48/nant/NAnt.exe -buildfile:" + root + buildFile) { UseShellExecute = false, RedirectStandardOutput = true });
         string output = nant.StandardOutput.ReadToEnd();
         nant.WaitForExit();
         Assert.True(nant.ExitCode == exitCode, output);
@@ -17,7 +17,7 @@ public class BooTaskTests
     [Fact]
     public void ExampleRunsPrintsInOrder()
     {
-        Assert.Matches("first script\\s+Hello from the second", RunNAnt("001_BooNAnt/example.build", 0));
+        Assert.Matches("first script\\s+Hello from the second", RunNAnt("BooNAnt/example.build", 0));
     }
 
     [Fact]
