@@ -40,18 +40,13 @@ namespace Boo.Ide {
                 /// is exhausted, leaving Current at the last value.
                 /// </summary>
                 public virtual bool MoveNext() {
-                    int d;
                     if (this.aj.MoveNext()) {
-                        Boo.Lang.Compiler.TypeSystem.IEntity x;
-                        Boo.Lang.Compiler.TypeSystem.IEntity z;
-                        x = this.aj.Current;
-                        this.ak = z = x;
-                        d = 1;
+                        this.ak = this.aj.Current;
+                        return true;
                     }
                     else {
-                        d = 0;
+                        return false;
                     }
-                    return (0 != ((int)(d))? true : false);
                 }
                 
                 public virtual object Clone() {
@@ -105,18 +100,13 @@ namespace Boo.Ide {
                 /// same namespace more than once.
                 /// </summary>
                 public virtual bool MoveNext() {
-                    int d;
                     if (this.de.MoveNext()) {
-                        Boo.Lang.Compiler.Ast.Import x;
-                        string z;
-                        x = this.de.Current;
-                        this.df = z = x.Namespace;
-                        d = 1;
+                        this.df = this.de.Current.Namespace;
+                        return true;
                     }
                     else {
-                        d = 0;
+                        return false;
                     }
-                    return (0 != ((int)(d))? true : false);
                 }
                 
                 public virtual object Clone() {
