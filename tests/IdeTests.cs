@@ -20,7 +20,7 @@ public class IdeTests
     [Fact]
     public void BothBeginInvokeOverloadsRun()
     {
-        CompilerGenerated.ae isLength = member => member.Name == "Length";
+        CompilerGenerated.MemberPredicate isLength = member => member.Name == "Length";
         var length = new ExternalEntity(typeof(string).GetProperty("Length"));
         Assert.True(isLength.EndInvoke(isLength.BeginInvoke(length, result => { })));
         Assert.True(isLength.EndInvoke(isLength.BeginInvoke(length)));

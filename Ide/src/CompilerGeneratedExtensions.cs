@@ -5,7 +5,7 @@ using System;
 /// </summary>
 internal static class CompilerGeneratedExtensions {
     [Boo.Lang.Extension]
-    public static IAsyncResult BeginInvoke(this CompilerGenerated.ae self, Boo.Lang.Compiler.TypeSystem.IEntity member, AsyncCallback callback) { return self.BeginInvoke(member, callback, null); }
+    public static IAsyncResult BeginInvoke(this CompilerGenerated.MemberPredicate self, Boo.Lang.Compiler.TypeSystem.IEntity member, AsyncCallback callback) { return self.BeginInvoke(member, callback, null); }
     [Boo.Lang.Extension]
-    public static IAsyncResult BeginInvoke(this CompilerGenerated.ae self, Boo.Lang.Compiler.TypeSystem.IEntity member) { return self.BeginInvoke(member, null, null); }
+    public static IAsyncResult BeginInvoke(this CompilerGenerated.MemberPredicate self, Boo.Lang.Compiler.TypeSystem.IEntity member) { return self.BeginInvoke(member, null, null); }
 }
