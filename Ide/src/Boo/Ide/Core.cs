@@ -4,7 +4,7 @@ namespace Boo.Ide {
     [Serializable()]
     public static partial class CompletionProposer {
         [Serializable()]
-        internal sealed partial class b : Boo.Lang.GenericGenerator<Boo.Lang.Compiler.TypeSystem.IEntity> {
+        internal sealed partial class ProposalGenerator : Boo.Lang.GenericGenerator<Boo.Lang.Compiler.TypeSystem.IEntity> {
             [Serializable()]
             internal partial class Enumerator : System.Collections.Generic.IEnumerator<Boo.Lang.Compiler.TypeSystem.IEntity>, System.ICloneable, System.IDisposable {
                 
@@ -12,26 +12,26 @@ namespace Boo.Ide {
                 /// Captures the owning generator and starts a fresh pass, so Current has no value
                 /// until the first MoveNext.
                 /// </summary>
-                public Enumerator(CompletionProposer.a m) {
-                    this.ai = m;
+                public Enumerator(CompletionProposer.Locals locals) {
+                    this.locals = locals;
                     Reset();
                 }
                 
                 public virtual void Reset() {
                     // Each Reset starts a new enumeration of the source members, so a reset
                     // enumerator replays every member from the start.
-                    this.aj = this.ai.ag.GetEnumerator();
+                    this.source = this.locals.members.GetEnumerator();
                 }
                 
                 object System.Collections.IEnumerator.Current {
                     get {
-                        return this.ak;
+                        return this.current;
                     }
                 }
                 
                 public virtual Boo.Lang.Compiler.TypeSystem.IEntity Current {
                     get {
-                        return this.ak;
+                        return this.current;
                     }
                 }
                 
@@ -40,8 +40,8 @@ namespace Boo.Ide {
                 /// is exhausted, leaving Current at the last value.
                 /// </summary>
                 public virtual bool MoveNext() {
-                    if (this.aj.MoveNext()) {
-                        this.ak = this.aj.Current;
+                    if (this.source.MoveNext()) {
+                        this.current = this.source.Current;
                         return true;
                     }
                     else {
@@ -50,7 +50,7 @@ namespace Boo.Ide {
                 }
                 
                 public virtual object Clone() {
-                    CompletionProposer.b.Enumerator e = this;
+                    CompletionProposer.ProposalGenerator.Enumerator e = this;
                     // The shallow copy shares the underlying enumerator, so advancing the clone
                     // also advances this instance.
                     return e.MemberwiseClone();
@@ -59,7 +59,7 @@ namespace Boo.Ide {
                 public virtual void Dispose() {
                     // Disposes the current source enumerator; after Reset only the replacement is
                     // disposed here.
-                    this.aj.Dispose();
+                    this.source.Dispose();
                 }
             }
         }
@@ -68,30 +68,30 @@ namespace Boo.Ide {
     [Serializable()]
     public partial class ProjectIndex {
         [Serializable()]
-        internal sealed partial class ad : Boo.Lang.GenericGenerator<string> {
+        internal sealed partial class ImportGenerator : Boo.Lang.GenericGenerator<string> {
             [Serializable()]
             internal partial class Enumerator : System.Collections.Generic.IEnumerator<string>, System.ICloneable, System.IDisposable {
                 
-                public Enumerator(ProjectIndex.p m) {
-                    this.dd = m;
+                public Enumerator(ProjectIndex.Locals locals) {
+                    this.locals = locals;
                     Reset();
                 }
                 
                 public virtual void Reset() {
                     // The cast selects the generic enumerator over Imports, so Current is typed as
                     // Import.
-                    this.de = ((System.Collections.Generic.IEnumerable<Boo.Lang.Compiler.Ast.Import>)(this.dd.cl.Imports)).GetEnumerator();
+                    this.source = ((System.Collections.Generic.IEnumerable<Boo.Lang.Compiler.Ast.Import>)(this.locals.module.Imports)).GetEnumerator();
                 }
                 
                 object System.Collections.IEnumerator.Current {
                     get {
-                        return this.df;
+                        return this.current;
                     }
                 }
                 
                 public virtual string Current {
                     get {
-                        return this.df;
+                        return this.current;
                     }
                 }
                 
@@ -100,8 +100,8 @@ namespace Boo.Ide {
                 /// same namespace more than once.
                 /// </summary>
                 public virtual bool MoveNext() {
-                    if (this.de.MoveNext()) {
-                        this.df = this.de.Current.Namespace;
+                    if (this.source.MoveNext()) {
+                        this.current = this.source.Current.Namespace;
                         return true;
                     }
                     else {
@@ -110,13 +110,13 @@ namespace Boo.Ide {
                 }
                 
                 public virtual object Clone() {
-                    ProjectIndex.ad.Enumerator e = this;
+                    ProjectIndex.ImportGenerator.Enumerator e = this;
                     // Shares the import enumerator with the original, so both advance together.
                     return e.MemberwiseClone();
                 }
                 
                 public virtual void Dispose() {
-                    this.de.Dispose();
+                    this.source.Dispose();
                 }
             }
         }

@@ -6,30 +6,30 @@ namespace Boo.Ide {
     public static partial class CompletionProposer {
 
         public static IEnumerable<IEntity> ProposalsFor(ExternalEntity type) {
-            a m = new a();
-            m.ag = type.GetMembers();
-            return new b(m);
+            Locals locals = new Locals();
+            locals.members = type.GetMembers();
+            return new ProposalGenerator(locals);
         }
 
-        internal sealed class a {
-            internal IEnumerable<IEntity> ag;
+        internal sealed class Locals {
+            internal IEnumerable<IEntity> members;
         }
 
-        internal sealed partial class b {
-            internal CompletionProposer.a ah;
+        internal sealed partial class ProposalGenerator {
+            internal CompletionProposer.Locals locals;
 
-            public b(CompletionProposer.a m) {
-                this.ah = m;
+            public ProposalGenerator(CompletionProposer.Locals locals) {
+                this.locals = locals;
             }
 
             public override IEnumerator<IEntity> GetEnumerator() {
-                return new CompletionProposer.b.Enumerator(this.ah);
+                return new CompletionProposer.ProposalGenerator.Enumerator(this.locals);
             }
 
             internal partial class Enumerator {
-                internal CompletionProposer.a ai;
-                internal IEnumerator<IEntity> aj;
-                internal IEntity ak;
+                internal CompletionProposer.Locals locals;
+                internal IEnumerator<IEntity> source;
+                internal IEntity current;
             }
         }
     }
@@ -40,30 +40,30 @@ namespace Boo.Ide {
             BooCompiler compiler = new BooCompiler();
             compiler.Parameters.Pipeline = new Boo.Lang.Compiler.Pipelines.Parse();
             compiler.Parameters.Input.Add(new Boo.Lang.Compiler.IO.StringInput(fileName, code));
-            p m = new p();
-            m.cl = compiler.Run().Modules[0];
-            return new ad(m);
+            Locals locals = new Locals();
+            locals.module = compiler.Run().Modules[0];
+            return new ImportGenerator(locals);
         }
 
-        internal sealed class p {
-            internal Boo.Lang.Compiler.Ast.Module cl;
+        internal sealed class Locals {
+            internal Boo.Lang.Compiler.Ast.Module module;
         }
 
-        internal sealed partial class ad {
-            internal ProjectIndex.p dc;
+        internal sealed partial class ImportGenerator {
+            internal ProjectIndex.Locals locals;
 
-            public ad(ProjectIndex.p m) {
-                this.dc = m;
+            public ImportGenerator(ProjectIndex.Locals locals) {
+                this.locals = locals;
             }
 
             public override IEnumerator<string> GetEnumerator() {
-                return new ProjectIndex.ad.Enumerator(this.dc);
+                return new ProjectIndex.ImportGenerator.Enumerator(this.locals);
             }
 
             internal partial class Enumerator {
-                internal ProjectIndex.p dd;
-                internal IEnumerator<Boo.Lang.Compiler.Ast.Import> de;
-                internal string df;
+                internal ProjectIndex.Locals locals;
+                internal IEnumerator<Boo.Lang.Compiler.Ast.Import> source;
+                internal string current;
             }
         }
     }
